@@ -1,0 +1,64 @@
+using System;
+using TGMTcs;
+using TrackingANPR;
+using TrackingANPR.SQL;
+using Xunit;
+
+[Collection("db")]
+public class DataTests
+{
+    [Fact]
+    public void EntryThenExitIsOneSessionFromInsideToLeft()
+    {
+        TestDb.Open();
+        var session = new Session { textIn = "30A-123.45", alphanumericIn = "30A12345", status = "Trong bãi", checkinTime = DateTime.Now, cameraID = "1" };
+        session.Save();
+
+        Session inside = SessionMgr.FindSessionInside("30A12345");
+        Assert.Equal(session.id, inside.id);
+        inside.textOut = "30A-123.45";
+        inside.alphanumericOut = "30A12345";
+        inside.status = "Đã về";
+        inside.checkoutTime = DateTime.Now;
+        inside.Save();
+
+        Assert.Null(SessionMgr.FindSessionInside("30A12345"));
+        Session both = Assert.Single(SessionMgr.GetSessions(DateTime.Today, DateTime.Today.AddDays(1), "30A"));
+        Assert.Equal("Đã về", both.status);
+        Assert.Equal("30A-123.45", both.textIn);
+        Assert.Equal("30A12345", both.alphanumericOut);
+        Assert.NotNull(both.checkinTime);
+        Assert.NotNull(both.checkoutTime);
+    }
+
+    [Fact]
+    public void PlateWithGroupIsFoundByAlphanumericAndGroupById()
+    {
+        TestDb.Open();
+        var group = new PlateGroup { name = "VIP", showColor = true, color = "#FFD700", notify = true };
+        group.Save();
+        var plate = new Plate { text = "51F-678.90", alphanumeric = "51F67890", count = 1, timeCreate = DateTime.Now, lastAppear = DateTime.Now, group_id = group.id };
+        plate.Save();
+        plate.count++;
+        plate.Save();
+
+        Plate found = PlateMgr.FindPlate("51F67890");
+        Assert.Equal(2, found.count);
+        PlateGroup g = PlateGroupMgr.GetGroup(found.group_id);
+        Assert.Equal("VIP", g.name);
+        Assert.True(g.showColor && g.notify && !g.warning);
+        Assert.Null(PlateMgr.FindPlate("99Z99999"));
+        Assert.Null(PlateGroupMgr.GetGroup(0));
+    }
+
+    [Fact]
+    public void MigratingTwiceKeepsTheRows()
+    {
+        TestDb.Open();
+        new Plate { text = "29B-111.11", alphanumeric = "29B11111" }.Save();
+        Util.MigrateDatabase();
+        Assert.NotNull(PlateMgr.FindPlate("29B11111"));
+        Assert.Equal(1, TGMTsqlite.GetInstance().ExecuteQuery("SELECT * FROM users").Rows.Count);
+        Assert.NotNull(UserMgr.Login("admin", "admin"));
+    }
+}

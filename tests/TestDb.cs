@@ -1,0 +1,19 @@
+using System;
+using System.IO;
+using TGMTcs;
+using TrackingANPR;
+
+/// <summary>
+/// Opens a new database file in a folder of its own and migrates it, as FormMain's loader does.
+/// </summary>
+static class TestDb
+{
+    public static string Open()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "anpr-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        TGMTsqlite.GetInstance().LoadDatabase(Path.Combine(dir, "db.sqlite3"), "");
+        Util.MigrateDatabase();
+        return dir;
+    }
+}
