@@ -831,7 +831,7 @@ namespace TrackingANPR
                 {
                     pl = new Plate();
                     pl.text = plate.text;
-                    pl.count = 1;
+                    pl.count = 0;
                     pl.alphanumeric = plate.alphanumeric;
                     pl.timeCreate = DateTime.Now;
                 }
