@@ -3,6 +3,9 @@ using System.IO;
 using TGMTcs;
 using TrackingANPR;
 
+// Program's settings and the database are shared by every test, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Opens a new database file in a folder of its own and migrates it, as FormMain's loader does.
 /// </summary>
