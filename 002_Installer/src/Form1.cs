@@ -87,7 +87,7 @@ namespace Installer
         private void Form1_Shown(object sender, EventArgs e)
         {
             _systemDir = TGMTutil.CorrectPath(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
-            m_installDir = _systemDir + (m_dirName + "\\");
+            m_installDir = _systemDir + (m_dirName + Path.DirectorySeparatorChar);
             if (Directory.Exists(m_installDir))
             {
                 btn_uninstall.Enabled = true;
@@ -141,11 +141,11 @@ namespace Installer
             _updatingInstallPath = true;
             if (!txt_installDir.Text.Contains(m_dirName))
             {
-                txt_installDir.Text = TGMTutil.CorrectPath(txt_installDir.Text) + m_dirName + "\\";
+                txt_installDir.Text = TGMTutil.CorrectPath(txt_installDir.Text) + m_dirName + Path.DirectorySeparatorChar;
             }
             _updatingInstallPath = false;
             m_installDir = txt_installDir.Text;
-            _systemDir = m_installDir.Replace(m_dirName + "\\", "");
+            _systemDir = m_installDir.Replace(m_dirName + Path.DirectorySeparatorChar, "");
             PopupRecent.SaveStream(m_installDir);
         }
 
