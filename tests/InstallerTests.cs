@@ -56,17 +56,21 @@ public class InstallerTests
     }
 
     [Fact]
-    public void ReinstallKeepsTheDatabaseUnlessOldDataIsDeleted()
+    public void ReinstallKeepsTheDatabaseAndSettingsUnlessOldDataIsDeleted()
     {
         Form1 form = NewInstaller(out string dir);
         Install(form, false);
         string db = Path.Combine(dir, "db.sqlite3");
+        string config = Path.Combine(dir, "config.ini");
         File.WriteAllText(db, "old");
+        File.WriteAllText(config, "old");
 
         Install(form, false);
         Assert.Equal("old", File.ReadAllText(db));
+        Assert.Equal("old", File.ReadAllText(config));
         Install(form, true);
         Assert.Equal(0, new FileInfo(db).Length);
+        Assert.StartsWith("[TrackingANPR]", File.ReadAllText(config));
         Uninstall(form);
     }
 
