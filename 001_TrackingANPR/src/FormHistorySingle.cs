@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using TrackingANPR.SQL;
+
+namespace TrackingANPR
+{
+    /// <summary>
+    /// The history as single reads: a session gives a "Vào" row for its check-in and a "Ra" row
+    /// for its check-out.
+    /// </summary>
+    public partial class FormHistorySingle : Form
+    {
+        private static FormHistorySingle m_instance;
+
+        public FormHistorySingle()
+        {
+            InitializeComponent();
+        }
+
+        public static FormHistorySingle GetInstance()
+        {
+            if (m_instance == null || m_instance.IsDisposed)
+            {
+                m_instance = new FormHistorySingle();
+            }
+            return m_instance;
+        }
+
+        private void FormHistorySingle_Load(object sender, EventArgs e)
+        {
+            LoadHistory();
+        }
+
+        void LoadHistory()
+        {
+            // Each read: time, plate text, camera, way, group, plate image, frame image.
+            var reads = new List<object[]>();
+            foreach (Session s in SessionMgr.GetSessions(dtp_from.Value.Date, dtp_to.Value.Date.AddDays(1), txt_search.Text))
+            {
+                if (s.checkinTime.HasValue)
+                {
+                    reads.Add(new object[] { s.checkinTime.Value, s.textIn, s.cameraID, "Vào", s.groupName, s.platePathIn, s.framePathIn });
+                }
+                if (s.checkoutTime.HasValue)
+                {
+                    reads.Add(new object[] { s.checkoutTime.Value, s.textOut, s.cameraID, "Ra", s.groupName, s.platePathOut, s.framePathOut });
+                }
+            }
+
+            dgv_history.Rows.Clear();
+            foreach (object[] read in reads.OrderByDescending(r => (DateTime)r[0]))
+            {
+                int i = dgv_history.Rows.Add(read[0], read[1], read[2], read[3], read[4]);
+                dgv_history.Rows[i].Tag = read;
+            }
+            dgv_history_SelectionChanged(dgv_history, EventArgs.Empty);
+        }
+
+        private void dgv_history_SelectionChanged(object sender, EventArgs e)
+        {
+            object[] read = dgv_history.SelectedRows.Count == 0 ? null : (object[])dgv_history.SelectedRows[0].Tag;
+            FormPlate.ShowImage(pic_plate, read == null ? null : (string)read[5]);
+            FormPlate.ShowImage(pic_frame, read == null ? null : (string)read[6]);
+        }
+
+        private void txt_search_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                LoadHistory();
+            }
+        }
+
+        private void dtp_ValueChanged(object sender, EventArgs e)
+        {
+            LoadHistory();
+        }
+    }
+}
