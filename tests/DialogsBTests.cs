@@ -27,7 +27,7 @@ public class DialogsBTests
         Assert.True(group.notify);
 
         FormPlate form = FormPlate.GetInstance();
-        Reflect.Call(form, "FormPlate_Load", form, EventArgs.Empty);
+        form.Show();
         var grid = Reflect.Get<DataGridView>(form, "dgv_plate");
         grid.ClearSelection();
         grid.Rows[0].Selected = true;
@@ -39,6 +39,7 @@ public class DialogsBTests
 
         Assert.Equal(group.id, PlateMgr.FindPlate("51F67890").group_id);
         Assert.Equal("VIP", grid.Rows[0].Cells["col_group"].Value);
+        form.Close();
     }
 
     [Fact]
@@ -74,39 +75,30 @@ public class DialogsBTests
     public void SingleHistoryListsCheckInAndCheckOutAsTwoReadsNewestFirst()
     {
         string dir = TestDb.Open();
-        var saveDir = typeof(FormPlate).Assembly.GetType("TrackingANPR.Program").GetField("saveDir");
-        object oldSaveDir = saveDir.GetValue(null);
-        saveDir.SetValue(null, dir);
-        try
+        Program.saveDir = dir;
+        using (var bmp = new Bitmap(20, 10))
         {
-            using (var bmp = new Bitmap(20, 10))
-            {
-                bmp.Save(Path.Combine(dir, "in.png"));
-            }
-            SaveSessionOfToday("in.png");
-
-            FormHistorySingle form = FormHistorySingle.GetInstance();
-            Search(form, "");
-            var grid = Reflect.Get<DataGridView>(form, "dgv_history");
-            Assert.Equal(2, grid.Rows.Count);
-            Assert.Equal("Ra", grid.Rows[0].Cells["col_way"].Value);
-            Assert.Equal("Vào", grid.Rows[1].Cells["col_way"].Value);
-            Assert.Equal("30A-123.45", grid.Rows[1].Cells["col_text"].Value);
-            Assert.Equal(DateTime.Today.AddHours(8), grid.Rows[1].Cells["col_time"].Value);
-
-            grid.ClearSelection();
-            grid.Rows[1].Selected = true;
-            Reflect.Call(form, "dgv_history_SelectionChanged", grid, EventArgs.Empty);
-            Assert.Equal(20, Reflect.Get<PictureBox>(form, "pic_plate").Image.Width);
-            Assert.Null(Reflect.Get<PictureBox>(form, "pic_frame").Image);
-
-            Search(form, "99Z");
-            Assert.Equal(0, grid.Rows.Count);
+            bmp.Save(Path.Combine(dir, "in.png"));
         }
-        finally
-        {
-            saveDir.SetValue(null, oldSaveDir);
-        }
+        SaveSessionOfToday("in.png");
+
+        FormHistorySingle form = FormHistorySingle.GetInstance();
+        Search(form, "");
+        var grid = Reflect.Get<DataGridView>(form, "dgv_history");
+        Assert.Equal(2, grid.Rows.Count);
+        Assert.Equal("Ra", grid.Rows[0].Cells["col_way"].Value);
+        Assert.Equal("Vào", grid.Rows[1].Cells["col_way"].Value);
+        Assert.Equal("30A-123.45", grid.Rows[1].Cells["col_text"].Value);
+        Assert.Equal(DateTime.Today.AddHours(8), grid.Rows[1].Cells["col_time"].Value);
+
+        grid.ClearSelection();
+        grid.Rows[1].Selected = true;
+        Reflect.Call(form, "dgv_history_SelectionChanged", grid, EventArgs.Empty);
+        Assert.Equal(20, Reflect.Get<PictureBox>(form, "pic_plate").Image.Width);
+        Assert.Null(Reflect.Get<PictureBox>(form, "pic_frame").Image);
+
+        Search(form, "99Z");
+        Assert.Equal(0, grid.Rows.Count);
     }
 
     [Fact]

@@ -123,7 +123,7 @@ namespace TrackingANPR
             this.Name = "FormHistoryPairing";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Lịch sử";
-            this.Load += new System.EventHandler(this.FormHistoryPairing_Load);
+            this.VisibleChanged += new System.EventHandler(this.FormHistoryPairing_VisibleChanged);
             this.panelRight.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pic_in)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_out)).EndInit();

@@ -25,8 +25,15 @@ namespace TrackingANPR
             return m_instance;
         }
 
-        private void FormHistoryPairing_Load(object sender, EventArgs e)
+        /// <summary>
+        /// Reloads each time the form is shown, since the singleton is shown again and again.
+        /// </summary>
+        private void FormHistoryPairing_VisibleChanged(object sender, EventArgs e)
         {
+            if (!Visible)
+            {
+                return;
+            }
             LoadHistory();
         }
 

@@ -120,7 +120,7 @@ namespace TrackingANPR
             this.Name = "FormHistorySingle";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Lịch sử";
-            this.Load += new System.EventHandler(this.FormHistorySingle_Load);
+            this.VisibleChanged += new System.EventHandler(this.FormHistorySingle_VisibleChanged);
             this.panelRight.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pic_plate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_frame)).EndInit();

@@ -28,8 +28,15 @@ namespace TrackingANPR
             return m_instance;
         }
 
-        private void FormHistorySingle_Load(object sender, EventArgs e)
+        /// <summary>
+        /// Reloads each time the form is shown, since the singleton is shown again and again.
+        /// </summary>
+        private void FormHistorySingle_VisibleChanged(object sender, EventArgs e)
         {
+            if (!Visible)
+            {
+                return;
+            }
             LoadHistory();
         }
 

@@ -139,7 +139,7 @@ namespace TrackingANPR
             this.Name = "FormPlate";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Danh sách xe";
-            this.Load += new System.EventHandler(this.FormPlate_Load);
+            this.VisibleChanged += new System.EventHandler(this.FormPlate_VisibleChanged);
             this.panelRight.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pic_frame)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pic_plate)).EndInit();

@@ -47,8 +47,15 @@ namespace TrackingANPR
             }
         }
 
-        private void FormPlate_Load(object sender, EventArgs e)
+        /// <summary>
+        /// Reloads each time the form is shown, since the singleton is shown again and again.
+        /// </summary>
+        private void FormPlate_VisibleChanged(object sender, EventArgs e)
         {
+            if (!Visible)
+            {
+                return;
+            }
             cb_group.Items.Clear();
             cb_group.Items.Add("");
             cb_group.Items.AddRange(PlateGroupMgr.GetGroups().ToArray());
