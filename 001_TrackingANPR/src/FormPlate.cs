@@ -33,9 +33,10 @@ namespace TrackingANPR
         {
             Image old = box.Image;
             box.Image = null;
-            if (!string.IsNullOrEmpty(path) && File.Exists(Path.Combine(Program.saveDir, path)))
+            string file = string.IsNullOrEmpty(path) ? null : Path.Combine(Program.saveDir, path);
+            if (file != null && File.Exists(file))
             {
-                using (var stream = new MemoryStream(File.ReadAllBytes(Path.Combine(Program.saveDir, path))))
+                using (var stream = new MemoryStream(File.ReadAllBytes(file)))
                 using (Image image = Image.FromStream(stream))
                 {
                     box.Image = new Bitmap(image);
