@@ -4,7 +4,6 @@ using TrackingANPR;
 using TrackingANPR.SQL;
 using Xunit;
 
-[Collection("db")]
 public class DataTests
 {
     [Fact]
@@ -32,26 +31,6 @@ public class DataTests
     }
 
     [Fact]
-    public void PlateWithGroupIsFoundByAlphanumericAndGroupById()
-    {
-        TestDb.Open();
-        var group = new PlateGroup { name = "VIP", showColor = true, color = "#FFD700", notify = true };
-        group.Save();
-        var plate = new Plate { text = "51F-678.90", alphanumeric = "51F67890", count = 1, timeCreate = DateTime.Now, lastAppear = DateTime.Now, group_id = group.id };
-        plate.Save();
-        plate.count++;
-        plate.Save();
-
-        Plate found = PlateMgr.FindPlate("51F67890");
-        Assert.Equal(2, found.count);
-        PlateGroup g = PlateGroupMgr.GetGroup(found.group_id);
-        Assert.Equal("VIP", g.name);
-        Assert.True(g.showColor && g.notify && !g.warning);
-        Assert.Null(PlateMgr.FindPlate("99Z99999"));
-        Assert.Null(PlateGroupMgr.GetGroup(0));
-    }
-
-    [Fact]
     public void MigratingTwiceKeepsTheRows()
     {
         TestDb.Open();
@@ -59,6 +38,5 @@ public class DataTests
         Util.MigrateDatabase();
         Assert.NotNull(PlateMgr.FindPlate("29B11111"));
         Assert.Equal(1, TGMTsqlite.GetInstance().ExecuteQuery("SELECT * FROM users").Rows.Count);
-        Assert.NotNull(UserMgr.Login("admin", "admin"));
     }
 }

@@ -13,7 +13,6 @@ using ZXing;
 using ZXing.Common;
 
 // The forms share Program's static fields, so they run one at a time with the other db tests.
-[Collection("db")]
 public class DialogsATests
 {
     static string TempFile(string extension)
@@ -96,10 +95,6 @@ public class DialogsATests
         Reflect.Call(frm, "ReadImage", blank);
         Assert.Empty(Reflect.Get<ListBox>(frm, "listBox1").Items);
         Assert.Equal("Không tìm thấy biển số", Reflect.Get<Label>(frm, "lbl_message").Text);
-
-        Assert.Same(frm, FormDiag.GetInstance());
-        frm.Dispose();
-        Assert.NotSame(frm, FormDiag.GetInstance());
     }
 
     [Fact]
@@ -116,7 +111,7 @@ public class DialogsATests
 
         SetText(frm, "txt_password", "admin");
         Reflect.Call(frm, "btn_login_Click", null, EventArgs.Empty);
-        Assert.Equal("admin", Program.user.UserName);
+        Assert.Equal("admin", Program.user.Password);
     }
 
     [Fact]

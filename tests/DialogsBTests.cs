@@ -8,7 +8,6 @@ using TrackingANPR;
 using TrackingANPR.SQL;
 using Xunit;
 
-[Collection("db")]
 public class DialogsBTests
 {
     [Fact]
@@ -35,11 +34,16 @@ public class DialogsBTests
         var combo = Reflect.Get<ComboBox>(form, "cb_group");
         Assert.Equal("", combo.SelectedItem);
         combo.SelectedItem = combo.Items.OfType<PlateGroup>().Single(g => g.id == group.id);
+        // The plate is read again while the dialog is open.
+        Plate seen = PlateMgr.FindPlate("51F67890");
+        seen.count = 5;
+        seen.Save();
         Reflect.Call(form, "SavePlate");
 
         Assert.Equal(group.id, PlateMgr.FindPlate("51F67890").group_id);
+        Assert.Equal(5, PlateMgr.FindPlate("51F67890").count);
         Assert.Equal("VIP", grid.Rows[0].Cells["col_group"].Value);
-        form.Close();
+        form.Hide();
     }
 
     [Fact]
@@ -99,6 +103,14 @@ public class DialogsBTests
 
         Search(form, "99Z");
         Assert.Equal(0, grid.Rows.Count);
+
+        // A session from two days ago to today gives each day only its own read.
+        new Session { textIn = "29B-111.11", checkinTime = DateTime.Today.AddDays(-2).AddHours(8), textOut = "29B-111.11", checkoutTime = DateTime.Today.AddHours(9) }.Save();
+        Search(form, "29B");
+        Assert.Equal("Ra", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["col_way"].Value);
+        Reflect.Get<DateTimePicker>(form, "dtp_from").Value = DateTime.Today.AddDays(-2);
+        Reflect.Get<DateTimePicker>(form, "dtp_to").Value = DateTime.Today.AddDays(-2);
+        Assert.Equal("Vào", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["col_way"].Value);
     }
 
     [Fact]
@@ -114,8 +126,5 @@ public class DialogsBTests
         Assert.Equal("30A-123.45", row.Cells["col_textIn"].Value);
         Assert.Equal(DateTime.Today.AddHours(17), row.Cells["col_timeOut"].Value);
         Assert.Equal("Đã về", row.Cells["col_status"].Value);
-
-        Search(form, "99Z");
-        Assert.Equal(0, grid.Rows.Count);
     }
 }

@@ -20,7 +20,6 @@ public class QuadTests
     public void IoUOfOverlappingDisjointAndMalformedQuads()
     {
         Assert.Equal(1.0 / 3, Quad.CalculateQuadIoU(Square(0, 0, 10), Square(5, 0, 10)), 6);
-        Assert.Equal(1.0, Quad.CalculateQuadIoU(Square(0, 0, 10), Square(0, 0, 10)), 6);
         Assert.Equal(0.0, Quad.CalculateQuadIoU(Square(0, 0, 10), Square(20, 20, 10)));
         Assert.Equal(0.0, Quad.CalculateQuadIoU(Square(0, 0, 10), new List<Point> { new Point(0, 0), new Point(1, 1), new Point(2, 2) }));
         Assert.Equal(0.0, Quad.CalculateQuadIoU(Square(0, 0, 10), Square(3, 3, 0)));

@@ -5,7 +5,6 @@ using TrackingANPR;
 using TrackingANPR.SQL;
 using Xunit;
 
-[Collection("db")]
 public class UtilTests
 {
     static string DayDir(string saveDir, int camera, DateTime day)
@@ -14,14 +13,13 @@ public class UtilTests
     }
 
     [Fact]
-    public void FoldersAreMadeForTodayAndTomorrow()
+    public void FoldersAreMadeForEachCameraOnTheDayTodayPlusNumDay()
     {
         Program.saveDir = TestDb.Open();
-        Util.CreateTodayDir(0);
         Util.CreateTodayDir(1);
-        Assert.True(Directory.Exists(DayDir(Program.saveDir, 1, DateTime.Today)));
+        Assert.True(Directory.Exists(DayDir(Program.saveDir, 1, DateTime.Today.AddDays(1))));
         Assert.True(Directory.Exists(DayDir(Program.saveDir, 9, DateTime.Today.AddDays(1))));
-        Assert.False(Directory.Exists(DayDir(Program.saveDir, 1, DateTime.Today.AddDays(2))));
+        Assert.False(Directory.Exists(DayDir(Program.saveDir, 1, DateTime.Today)));
     }
 
     [Fact]
@@ -47,7 +45,7 @@ public class UtilTests
     public void ReportHoldsTheDaysSessions()
     {
         string dir = TestDb.Open();
-        new Session { textIn = "30A-123.45", checkinTime = DateTime.Now, status = "Trong bãi", cameraID = "1" }.Save();
+        new Session { textIn = "30A-123.45", checkinTime = DateTime.Now.AddMinutes(-1), status = "Trong bãi", cameraID = "1" }.Save();
         new Session { textIn = "29B-111.11", checkinTime = DateTime.Today.AddDays(-2), status = "Trong bãi", cameraID = "1" }.Save();
         Program.delimiter = ";";
         Program.enableEmail = false;
@@ -55,7 +53,8 @@ public class UtilTests
         Environment.CurrentDirectory = dir;
         try
         {
-            string[] lines = File.ReadAllLines(Util.SendReport());
+            Util.SendReport();
+            string[] lines = File.ReadAllLines(Path.Combine("report", DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd") + ".csv"));
             Assert.Equal(2, lines.Length);
             Assert.Equal(new[] { "1", "30A-123.45" }, lines[1].Split(';').Take(2));
         }

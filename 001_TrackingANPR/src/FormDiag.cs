@@ -17,7 +17,7 @@ namespace TrackingANPR
 
         public static FormDiag GetInstance()
         {
-            if (m_instance == null || m_instance.IsDisposed)
+            if (m_instance == null)
             {
                 m_instance = new FormDiag();
             }

@@ -18,7 +18,7 @@ namespace TrackingANPR
 
         public static FormHistoryPairing GetInstance()
         {
-            if (m_instance == null || m_instance.IsDisposed)
+            if (m_instance == null)
             {
                 m_instance = new FormHistoryPairing();
             }

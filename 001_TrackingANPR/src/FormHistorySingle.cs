@@ -21,7 +21,7 @@ namespace TrackingANPR
 
         public static FormHistorySingle GetInstance()
         {
-            if (m_instance == null || m_instance.IsDisposed)
+            if (m_instance == null)
             {
                 m_instance = new FormHistorySingle();
             }
@@ -44,13 +44,15 @@ namespace TrackingANPR
         {
             // Each read: time, plate text, camera, way, group, plate image, frame image.
             var reads = new List<object[]>();
-            foreach (Session s in SessionMgr.GetSessions(dtp_from.Value.Date, dtp_to.Value.Date.AddDays(1), txt_search.Text))
+            DateTime from = dtp_from.Value.Date, to = dtp_to.Value.Date.AddDays(1);
+            foreach (Session s in SessionMgr.GetSessions(from, to, txt_search.Text))
             {
-                if (s.checkinTime.HasValue)
+                // A session may touch the range with one read only; each read must lie in it.
+                if (s.checkinTime >= from && s.checkinTime < to)
                 {
                     reads.Add(new object[] { s.checkinTime.Value, s.textIn, s.cameraID, "Vào", s.groupName, s.platePathIn, s.framePathIn });
                 }
-                if (s.checkoutTime.HasValue)
+                if (s.checkoutTime >= from && s.checkoutTime < to)
                 {
                     reads.Add(new object[] { s.checkoutTime.Value, s.textOut, s.cameraID, "Ra", s.groupName, s.platePathOut, s.framePathOut });
                 }

@@ -18,7 +18,7 @@ namespace TrackingANPR
 
         public static FormPlate GetInstance()
         {
-            if (m_instance == null || m_instance.IsDisposed)
+            if (m_instance == null)
             {
                 m_instance = new FormPlate();
             }
@@ -111,7 +111,7 @@ namespace TrackingANPR
             Plate plate = SavePlate();
             if (plate != null)
             {
-                UpdateResultList(plate.id);
+                FormMain.GetInstance().UpdateAllSessionItems(plate.id);
             }
         }
 
@@ -125,16 +125,14 @@ namespace TrackingANPR
             {
                 return null;
             }
+            // Read again, so that the reads made while the dialog is open are kept.
+            plate = PlateMgr.GetPlate(plate.id);
+            dgv_plate.SelectedRows[0].Tag = plate;
             PlateGroup group = cb_group.SelectedItem as PlateGroup;
             plate.group_id = group == null ? 0 : group.id;
             plate.Save();
             dgv_plate.SelectedRows[0].Cells["col_group"].Value = group?.name;
             return plate;
-        }
-
-        void UpdateResultList(int plateID)
-        {
-            FormMain.GetInstance().UpdateAllSessionItems(plateID);
         }
     }
 }

@@ -14,7 +14,6 @@ namespace TrackingANPR
     public class PlateReaderMgr
     {
         static PlateReaderMgr m_instance;
-        int _maxReader;
         SemaphoreSlim _slots;
         ConcurrentBag<PlateReader> _free;
 
@@ -30,18 +29,12 @@ namespace TrackingANPR
 
         public int MaxReader
         {
-            get { return _maxReader; }
             set
             {
-                _maxReader = value;
                 _slots = new SemaphoreSlim(value);
                 _free = new ConcurrentBag<PlateReader>();
-                ReaderCount = 0;
             }
         }
-
-        /// <summary>How many readers have been made; never more than MaxReader.</summary>
-        public int ReaderCount { get; private set; }
 
         /// <summary>What the last read said of the licence.</summary>
         public bool IsLicensed { get; private set; } = true;
@@ -51,18 +44,12 @@ namespace TrackingANPR
         /// </summary>
         public List<VehiclePlate> Read(Bitmap frame)
         {
-            SemaphoreSlim slots = _slots;
-            ConcurrentBag<PlateReader> free = _free;
-            slots.Wait();
+            _slots.Wait();
             try
             {
-                if (!free.TryTake(out PlateReader reader))
+                if (!_free.TryTake(out PlateReader reader))
                 {
-                    lock (this)
-                    {
-                        reader = new PlateReader(Program.weightPath, Program.classesPath, Program.inputWidth, Program.inputHeight);
-                        ReaderCount++;
-                    }
+                    reader = new PlateReader(Program.weightPath, Program.classesPath, Program.inputWidth, Program.inputHeight);
                 }
                 try
                 {
@@ -72,12 +59,12 @@ namespace TrackingANPR
                 }
                 finally
                 {
-                    free.Add(reader);
+                    _free.Add(reader);
                 }
             }
             finally
             {
-                slots.Release();
+                _slots.Release();
             }
         }
 

@@ -85,13 +85,13 @@ namespace TrackingANPR
         }
 
         /// <summary>
-        /// Writes today's sessions to report\yyyy-MM-dd.csv, fields separated by Program.delimiter,
-        /// and mails it to emailReceiver when enableEmail and the mailer is set. Gives the file's
-        /// path.
+        /// Writes the sessions of the day of the minute before now (so one sent at 00:00 holds the
+        /// day that ended) to report\yyyy-MM-dd.csv, fields separated by Program.delimiter, and mails
+        /// it to emailReceiver when enableEmail and the mailer is set.
         /// </summary>
-        public static string SendReport()
+        public static void SendReport()
         {
-            DateTime today = DateTime.Today;
+            DateTime today = DateTime.Now.AddMinutes(-1).Date;
             string d = Program.delimiter;
             var lines = new List<string> { string.Join(d, "Camera", "Biển số vào", "Giờ vào", "Biển số ra", "Giờ ra", "Trạng thái", "Nhóm") };
             foreach (Session s in SessionMgr.GetSessions(today, today.AddDays(1), ""))
@@ -108,7 +108,6 @@ namespace TrackingANPR
                 Program.mailer.SendEmail(Program.emailReceiver, "Báo cáo ngày " + today.ToString("dd/MM/yyyy"),
                     "Số lượt xe trong ngày: " + (lines.Count - 1), path);
             }
-            return path;
         }
     }
 }

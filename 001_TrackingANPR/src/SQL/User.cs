@@ -6,7 +6,6 @@ namespace TrackingANPR.SQL
     public class User
     {
         public int id;
-        public string UserName;
         public string FullName;
         public string Password;
 
@@ -36,7 +35,6 @@ namespace TrackingANPR.SQL
             return new User
             {
                 id = System.Convert.ToInt32(row["id"]),
-                UserName = (string)row["userName"],
                 FullName = (string)row["fullName"],
                 Password = (string)row["password"]
             };

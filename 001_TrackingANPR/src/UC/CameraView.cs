@@ -15,7 +15,8 @@ namespace TrackingANPR.UC
     public partial class CameraView : UserControl
     {
         int _camIdx;
-        volatile bool _running;
+        // Each Start begins a new run; a loop ends once its run is no longer the current one.
+        volatile int _run;
 
         public CameraView()
         {
@@ -27,8 +28,8 @@ namespace TrackingANPR.UC
             Stop();
             _camIdx = camIdx;
             lblTitle.Text = "Camera " + (camIdx + 1) + (Program.ways[camIdx] == "" ? "" : " - " + Program.ways[camIdx]);
-            _running = true;
-            new Thread(Run) { IsBackground = true }.Start();
+            int run = _run;
+            new Thread(() => Run(run)) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -36,16 +37,16 @@ namespace TrackingANPR.UC
         /// </summary>
         public void Stop()
         {
-            _running = false;
+            _run++;
         }
 
-        void Run()
+        void Run(int run)
         {
             try
             {
                 var camera = new Camera(Program.cameras[_camIdx]);
                 Bitmap frame;
-                while (_running && (frame = camera.Read()) != null)
+                while (run == _run && (frame = camera.Read()) != null)
                 {
                     ReadFrame(frame);
                     Thread.Sleep(Program.delay);
@@ -95,7 +96,7 @@ namespace TrackingANPR.UC
         /// <summary>
         /// The box grown EXPAND_RATIO times around its centre, kept within the frame.
         /// </summary>
-        public static Rectangle ExpandRect(Rectangle box, Size frame)
+        static Rectangle ExpandRect(Rectangle box, Size frame)
         {
             int w = (int)(box.Width * Program.EXPAND_RATIO);
             int h = (int)(box.Height * Program.EXPAND_RATIO);
