@@ -62,12 +62,7 @@ namespace TGMTcs
 
         public bool ReadBool(string key, bool defaultValue)
         {
-            string value = ReadString(key, null);
-            if (value == "1" || value == "0")
-            {
-                return value == "1";
-            }
-            return bool.TryParse(value, out bool result) ? result : defaultValue;
+            return bool.TryParse(ReadString(key, null), out bool result) ? result : defaultValue;
         }
 
         public int ReadInt(string key, int defaultValue)

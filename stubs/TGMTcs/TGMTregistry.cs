@@ -7,7 +7,6 @@ namespace TGMTcs
     public class TGMTregistry
     {
         static TGMTregistry m_instance;
-        RegistryKey _key;
 
         public static TGMTregistry GetInstance()
         {
@@ -23,7 +22,7 @@ namespace TGMTcs
         /// </summary>
         public void Init(string appName)
         {
-            _key = Registry.CurrentUser.CreateSubKey(@"Software\" + appName);
+            Registry.CurrentUser.CreateSubKey(@"Software\" + appName);
         }
     }
 }

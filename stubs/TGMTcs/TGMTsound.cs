@@ -11,16 +11,9 @@ namespace TGMTcs
         {
             Task.Run(() =>
             {
-                try
+                using (var player = new SoundPlayer(path))
                 {
-                    using (var player = new SoundPlayer(path))
-                    {
-                        player.PlaySync();
-                    }
-                }
-                catch
-                {
-                    // No sound device, or a format the player does not read: the read goes on silently.
+                    player.PlaySync();
                 }
             });
         }

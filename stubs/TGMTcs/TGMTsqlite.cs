@@ -21,7 +21,7 @@ namespace TGMTcs
         }
 
         /// <summary>
-        /// Opens the database file, creating it when missing; an empty password means none.
+        /// Opens the database file, creating it when missing.
         /// </summary>
         public void LoadDatabase(string path, string password)
         {
@@ -29,10 +29,6 @@ namespace TGMTcs
             {
                 _conn?.Close();
                 var builder = new SqliteConnectionStringBuilder { DataSource = path, Version = 3 };
-                if (!string.IsNullOrEmpty(password))
-                {
-                    builder.Password = password;
-                }
                 _conn = new SqliteConnection(builder.ConnectionString);
                 _conn.Open();
             }

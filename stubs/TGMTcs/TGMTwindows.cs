@@ -38,19 +38,19 @@ namespace TGMTcs
 
         public static string CreateDesktopShortcut(string target, string shortcutName, string description, string icon)
         {
-            return CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), target, shortcutName, description, icon);
+            return CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), target, shortcutName, description);
         }
 
         public static string CreateStartMenuShortcut(string target, string shortcutName, string description, string icon)
         {
-            return CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Programs), target, shortcutName, description, icon);
+            return CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.Programs), target, shortcutName, description);
         }
 
         /// <summary>
         /// Writes a shell link to target in folder and gives its path; "" where the system names
         /// no such folder.
         /// </summary>
-        static string CreateShortcut(string folder, string target, string shortcutName, string description, string icon)
+        static string CreateShortcut(string folder, string target, string shortcutName, string description)
         {
             if (string.IsNullOrEmpty(folder))
             {
@@ -60,11 +60,11 @@ namespace TGMTcs
             string path = Path.Combine(folder, shortcutName);
             using (var w = new BinaryWriter(File.Create(path)))
             {
-                // Header: size, CLSID, flags HasLinkInfo | HasName | HasWorkingDir | IsUnicode
-                // (| HasIconLocation), then attributes, times, size, icon index, show normal.
+                // Header: size, CLSID, flags HasLinkInfo | HasName | HasWorkingDir | IsUnicode,
+                // then attributes, times, size, icon index, show normal.
                 w.Write(0x4C);
                 w.Write(new Guid("00021401-0000-0000-C000-000000000046").ToByteArray());
-                w.Write(0x02 | 0x04 | 0x10 | 0x80 | (icon == null ? 0 : 0x40));
+                w.Write(0x02 | 0x04 | 0x10 | 0x80);
                 w.Write(0);
                 w.Write(new byte[24]);
                 w.Write(0);
@@ -90,14 +90,11 @@ namespace TGMTcs
                 w.Write(basePath);
                 w.Write((byte)0);
 
-                // StringData: name (description), working folder, icon.
-                foreach (string s in new[] { description, Path.GetDirectoryName(target), icon })
+                // StringData: name (description), working folder.
+                foreach (string s in new[] { description, Path.GetDirectoryName(target) })
                 {
-                    if (s != null)
-                    {
-                        w.Write((ushort)s.Length);
-                        w.Write(Encoding.Unicode.GetBytes(s));
-                    }
+                    w.Write((ushort)s.Length);
+                    w.Write(Encoding.Unicode.GetBytes(s));
                 }
                 w.Write(0);
             }
