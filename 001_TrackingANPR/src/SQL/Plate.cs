@@ -26,18 +26,8 @@ namespace TrackingANPR.SQL
         /// </summary>
         public void Save()
         {
-            object[] values = { text, count, alphanumeric, timeCreate, platePath, framePath, lastAppear, group_id };
-            if (id == 0)
-            {
-                id = TGMTsqlite.GetInstance().Insert(
-                    "INSERT INTO plates (text, count, alphanumeric, timeCreate, platePath, framePath, lastAppear, group_id) VALUES (?, ?, ?, ?, ?, ?, ?, ?)", values);
-            }
-            else
-            {
-                TGMTsqlite.GetInstance().ExecuteNonQuery(
-                    "UPDATE plates SET text = ?, count = ?, alphanumeric = ?, timeCreate = ?, platePath = ?, framePath = ?, lastAppear = ?, group_id = ? WHERE id = ?",
-                    values.Concat(new object[] { id }).ToArray());
-            }
+            id = Record.Save("plates", "text, count, alphanumeric, timeCreate, platePath, framePath, lastAppear, group_id", id,
+                new object[] { text, count, alphanumeric, timeCreate, platePath, framePath, lastAppear, group_id });
         }
 
         internal static Plate FromRow(DataRow row)

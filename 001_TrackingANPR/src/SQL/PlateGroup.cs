@@ -26,16 +26,7 @@ namespace TrackingANPR.SQL
         /// </summary>
         public void Save()
         {
-            object[] values = { name, showColor, color, warning, soundPath, notify };
-            if (id == 0)
-            {
-                id = TGMTsqlite.GetInstance().Insert("INSERT INTO plate_groups (name, showColor, color, warning, soundPath, notify) VALUES (?, ?, ?, ?, ?, ?)", values);
-            }
-            else
-            {
-                TGMTsqlite.GetInstance().ExecuteNonQuery("UPDATE plate_groups SET name = ?, showColor = ?, color = ?, warning = ?, soundPath = ?, notify = ? WHERE id = ?",
-                    values.Concat(new object[] { id }).ToArray());
-            }
+            id = Record.Save("plate_groups", "name, showColor, color, warning, soundPath, notify", id, new object[] { name, showColor, color, warning, soundPath, notify });
         }
 
         /// <summary>

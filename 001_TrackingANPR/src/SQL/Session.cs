@@ -29,23 +29,13 @@ namespace TrackingANPR.SQL
         public int group_id;
         public string groupName = "";
 
-        const string Columns = "textIn, alphanumericIn, platePathIn, framePathIn, checkinTime, textOut, alphanumericOut, platePathOut, framePathOut, checkoutTime, score, status, cameraID, group_id, groupName";
-
         /// <summary>
         /// Inserts the session, or updates it once it has an id.
         /// </summary>
         public void Save()
         {
-            object[] values = { textIn, alphanumericIn, platePathIn, framePathIn, checkinTime, textOut, alphanumericOut, platePathOut, framePathOut, checkoutTime, score, status, cameraID, group_id, groupName };
-            if (id == 0)
-            {
-                id = TGMTsqlite.GetInstance().Insert("INSERT INTO sessions (" + Columns + ") VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values);
-            }
-            else
-            {
-                string set = string.Join(", ", Columns.Split(',').Select(c => c.Trim() + " = ?"));
-                TGMTsqlite.GetInstance().ExecuteNonQuery("UPDATE sessions SET " + set + " WHERE id = ?", values.Concat(new object[] { id }).ToArray());
-            }
+            id = Record.Save("sessions", "textIn, alphanumericIn, platePathIn, framePathIn, checkinTime, textOut, alphanumericOut, platePathOut, framePathOut, checkoutTime, score, status, cameraID, group_id, groupName", id,
+                new object[] { textIn, alphanumericIn, platePathIn, framePathIn, checkinTime, textOut, alphanumericOut, platePathOut, framePathOut, checkoutTime, score, status, cameraID, group_id, groupName });
         }
 
         internal static Session FromRow(DataRow row)
