@@ -15,13 +15,14 @@ public class InstallerTests
 {
     const string UninstallKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\TrackingANPR-CUDA";
 
-    // A form whose install folder box was set to a new temp folder; gives the folder it installs to.
-    static Form1 NewInstaller(out string installDir)
+    // A form whose install folder box was set to a new temp folder, or to the program folder in it
+    // with no trailing separator; gives the folder it installs to.
+    static Form1 NewInstaller(out string installDir, bool programFolder = false)
     {
         string dir = Path.Combine(Path.GetTempPath(), "inst-" + Guid.NewGuid().ToString("N"));
-        var form = new Form1();
-        Reflect.Get<BrowseDir>(form, "txt_installDir").Text = dir;
         installDir = Path.Combine(dir, "TrackingANPR-CUDA");
+        var form = new Form1();
+        Reflect.Get<BrowseDir>(form, "txt_installDir").Text = programFolder ? installDir : dir;
         return form;
     }
 
@@ -35,10 +36,12 @@ public class InstallerTests
         Assert.Throws<InvalidOperationException>(() => Reflect.Call(form, "Uninstall"));
     }
 
-    [Fact]
-    public void InstallPutsProgramDataAndUninstallEntryThenUninstallRemovesThem()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void InstallPutsProgramDataAndUninstallEntryThenUninstallRemovesThem(bool programFolder)
     {
-        Form1 form = NewInstaller(out string dir);
+        Form1 form = NewInstaller(out string dir, programFolder);
         Install(form, false);
 
         Assert.True(File.Exists(Path.Combine(dir, "TrackingANPR-CUDA.exe")));
@@ -47,7 +50,7 @@ public class InstallerTests
         Assert.True(File.Exists(Path.Combine(dir, "Uninstall.bat")));
         using (RegistryKey key = Registry.CurrentUser.OpenSubKey(UninstallKey))
         {
-            Assert.Contains("TrackingANPR-CUDA.exe", (string)key.GetValue("DisplayIcon"));
+            Assert.Equal(Path.Combine(dir, "TrackingANPR-CUDA.exe"), (string)key.GetValue("DisplayIcon"));
         }
 
         Uninstall(form);
@@ -71,6 +74,13 @@ public class InstallerTests
         Install(form, true);
         Assert.Equal(0, new FileInfo(db).Length);
         Assert.StartsWith("[TrackingANPR]", File.ReadAllText(config));
+
+        // While the program runs (its file held), a reinstall hands its error to the form's thread
+        // instead of ending the installer.
+        using (File.Open(Path.Combine(dir, "TrackingANPR-CUDA.exe"), FileMode.Open, FileAccess.Read, FileShare.Read))
+        {
+            Install(form, false);
+        }
         Uninstall(form);
     }
 

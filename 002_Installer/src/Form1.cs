@@ -88,7 +88,7 @@ namespace Installer
         {
             _systemDir = TGMTutil.CorrectPath(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
             m_installDir = _systemDir + (m_dirName + Path.DirectorySeparatorChar);
-            if (Directory.Exists(m_installDir))
+            if (File.Exists(m_installDir + m_program))
             {
                 btn_uninstall.Enabled = true;
                 btn_install.Text = "Reinstall";
@@ -144,7 +144,7 @@ namespace Installer
                 txt_installDir.Text = TGMTutil.CorrectPath(txt_installDir.Text) + m_dirName + Path.DirectorySeparatorChar;
             }
             _updatingInstallPath = false;
-            m_installDir = txt_installDir.Text;
+            m_installDir = TGMTutil.CorrectPath(txt_installDir.Text);
             _systemDir = m_installDir.Replace(m_dirName + Path.DirectorySeparatorChar, "");
             PopupRecent.SaveStream(m_installDir);
         }
@@ -204,6 +204,7 @@ namespace Installer
             {
                 MessageBox.Show("Vui lòng xóa folder cuDNN trước khi cài đặt: \n C:\\Program Files\\NVIDIA\\CUDNN\\v9.8\\bin\\12.8", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Process.Start("explorer.exe", @"C:\Program Files\NVIDIA\CUDNN\v9.8\bin\12.8");
+                circleCUDNN.Visible = false;
                 return;
             }
 
@@ -253,52 +254,65 @@ namespace Installer
 
         private void Install(bool createShortcutDesktop, bool createShortcutStartMenu, bool deleteOldData)
         {
-            //Extract installer files
-            TGMTzip.ExtractZipFromBytes(Properties.Resources.TrackingANPR_CUDA_zip, _systemDir);
-
-            //write database
-            string dbFile = Path.Combine(m_installDir, "db.sqlite3");
-            if (File.Exists(dbFile))
+            try
             {
-                if (deleteOldData)
+                //Extract installer files
+                TGMTzip.ExtractZipFromBytes(Properties.Resources.TrackingANPR_CUDA_zip, _systemDir);
+
+                //write database
+                string dbFile = Path.Combine(m_installDir, "db.sqlite3");
+                if (File.Exists(dbFile))
                 {
-                    File.Delete(dbFile);
+                    if (deleteOldData)
+                    {
+                        File.Delete(dbFile);
+                        File.WriteAllBytes(dbFile, Properties.Resources.db);
+                    }
+                }
+                else
+                {
                     File.WriteAllBytes(dbFile, Properties.Resources.db);
                 }
-            }
-            else
-            {
-                File.WriteAllBytes(dbFile, Properties.Resources.db);
-            }
 
-            //write config file
-            string configFile = Path.Combine(m_installDir, "config.ini");
-            if (File.Exists(configFile))
-            {
-                if (deleteOldData)
+                //write config file
+                string configFile = Path.Combine(m_installDir, "config.ini");
+                if (File.Exists(configFile))
                 {
-                    File.Delete(configFile);
+                    if (deleteOldData)
+                    {
+                        File.Delete(configFile);
+                        File.WriteAllText(configFile, Properties.Resources.config);
+                    }
+                }
+                else
+                {
                     File.WriteAllText(configFile, Properties.Resources.config);
                 }
-            }
-            else
-            {
-                File.WriteAllText(configFile, Properties.Resources.config);
-            }
 
-            string programPath = Path.Combine(m_installDir, m_program);
-            if (createShortcutDesktop)
-            {
-                _shortcutDesktopPath = TGMTwindows.CreateDesktopShortcut(programPath, m_shortcutName, m_program, null);
-            }
+                string programPath = Path.Combine(m_installDir, m_program);
+                if (createShortcutDesktop)
+                {
+                    _shortcutDesktopPath = TGMTwindows.CreateDesktopShortcut(programPath, m_shortcutName, m_program, null);
+                }
 
-            if (createShortcutStartMenu)
-            {
-                _shortcutStartMenuPath = TGMTwindows.CreateStartMenuShortcut(programPath, m_shortcutName, m_program, null);
-            }
+                if (createShortcutStartMenu)
+                {
+                    _shortcutStartMenuPath = TGMTwindows.CreateStartMenuShortcut(programPath, m_shortcutName, m_program, null);
+                }
 
-            CreateUninstallScript();
-            CreateUninstallShortcutInPrograms();
+                CreateUninstallScript();
+                CreateUninstallShortcutInPrograms();
+            }
+            catch (Exception ex)
+            {
+                // Program files in use or a failed write: the error is shown and nothing is reported installed.
+                Invoke(new Action(() =>
+                {
+                    circle1.Visible = false;
+                    MessageBox.Show("Có lỗi xảy ra khi cài đặt: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
+                return;
+            }
             Invoke(new Action(() =>
             {
                 circle1.Visible = false;
@@ -331,18 +345,37 @@ namespace Installer
 
         private void Uninstall()
         {
-            if (Directory.Exists(m_installDir))
+            try
             {
-                Directory.Delete(m_installDir, true);
+                if (Directory.Exists(m_installDir))
+                {
+                    Directory.Delete(m_installDir, true);
+                }
+
+                //Remove registry
+                DeleteUninstallShortcutInPrograms();
+
+                //Delete desktop shortcut
+                if (File.Exists(_shortcutDesktopPath))
+                {
+                    File.Delete(_shortcutDesktopPath);
+                }
+
+                //Delete Start menu shortcut
+                if (File.Exists(_shortcutStartMenuPath))
+                {
+                    File.Delete(_shortcutStartMenuPath);
+                }
             }
-
-            //Remove registry
-            DeleteUninstallShortcutInPrograms();
-
-            //Delete desktop shortcut
-            if (File.Exists(_shortcutDesktopPath))
+            catch (Exception ex)
             {
-                File.Delete(_shortcutDesktopPath);
+                // Program files in use: the error is shown and the program is not reported removed.
+                Invoke(new Action(() =>
+                {
+                    circle1.Visible = false;
+                    MessageBox.Show("Có lỗi xảy ra khi gỡ cài đặt: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }));
+                return;
             }
 
             Invoke(new Action(() =>
@@ -367,44 +400,63 @@ namespace Installer
             string url = "https://go.microsoft.com/fwlink/?linkid=863265";
             string tempPath = Path.Combine(Path.GetTempPath(), "ndp472.exe");
 
-            DownloadFile(url, tempPath, (received, total, percent) =>
+            try
+            {
+                DownloadFile(url, tempPath, (received, total, percent) =>
+                {
+                    this.Invoke(new Action(() =>
+                    {
+                        btn_installNet.Text = "Downloading...";
+
+                        if (total > 0)
+                        {
+                            lbl_dotNet.Text = $"{FormatBytes(received)}/{FormatBytes(total)} ({percent}%)";
+                        }
+                        else
+                        {
+                            lbl_dotNet.Text = FormatBytes(received);
+                        }
+                    }));
+                });
+
+                // Install .NET silently
+                var startInfo = new ProcessStartInfo();
+                startInfo.FileName = tempPath;
+                startInfo.Arguments = "/q /norestart";
+                startInfo.UseShellExecute = true;
+                startInfo.Verb = "runas";
+
+                Process.Start(startInfo)?.WaitForExit();
+
+                this.Invoke(new Action(() =>
+                {
+                    circleNet.Visible = false;
+                    // A failed or cancelled installer leaves the runtime missing.
+                    if (!TGMTwindows.IsDotNet472Installed())
+                    {
+                        lbl_dotNet.Text = "";
+                        MessageBox.Show("Cài đặt .NET Framework 4.7.2 không thành công.", "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                    btn_installNet.Enabled = false;
+                    btn_installNet.Text = "Installed";
+                    btn_installNet.Icon = Properties.Resources.check_mark_32;
+                    if (IsPrerequisiteInstalled())
+                    {
+                        btn_install.Enabled = true;
+                    }
+                    MessageBox.Show("Cài đặt .NET Framework 4.7.2 thành công.", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }));
+            }
+            catch (Exception ex)
             {
                 this.Invoke(new Action(() =>
                 {
-                    btn_installNet.Text = "Downloading...";
-
-                    if (total > 0)
-                    {
-                        lbl_dotNet.Text = $"{FormatBytes(received)}/{FormatBytes(total)} ({percent}%)";
-                    }
-                    else
-                    {
-                        lbl_dotNet.Text = FormatBytes(received);
-                    }
+                    circleNet.Visible = false;
+                    lbl_dotNet.Text = "";
+                    MessageBox.Show("Có lỗi xảy ra khi cài đặt .NET Framework 4.7.2: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }));
-            });
-
-            // Install .NET silently
-            var startInfo = new ProcessStartInfo();
-            startInfo.FileName = tempPath;
-            startInfo.Arguments = "/q /norestart";
-            startInfo.UseShellExecute = false;
-            startInfo.Verb = "runas";
-
-            Process.Start(startInfo)?.WaitForExit();
-
-            this.Invoke(new Action(() =>
-            {
-                circleNet.Visible = false;
-                btn_installNet.Enabled = false;
-                btn_installNet.Text = "Installed";
-                btn_installNet.Icon = Properties.Resources.check_mark_32;
-                if (IsPrerequisiteInstalled())
-                {
-                    btn_install.Enabled = true;
-                }
-                MessageBox.Show("Cài đặt .NET Framework 4.7.2 thành công.", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }));
+            }
         }
 
         public void InstallVCRedist2022()
@@ -412,44 +464,63 @@ namespace Installer
             string url = "https://aka.ms/vs/17/release/vc_redist.x64.exe";
             string tempPath = Path.Combine(Path.GetTempPath(), "vc_redist.x64.exe");
 
-            // Download
-            DownloadFile(url, tempPath, (received, total, percent) =>
+            try
+            {
+                // Download
+                DownloadFile(url, tempPath, (received, total, percent) =>
+                {
+                    this.Invoke(new Action(() =>
+                    {
+                        btn_installC.Text = "Downloading...";
+                        if (total > 0)
+                        {
+                            lbl_VC.Text = $"{FormatBytes(received)}/{FormatBytes(total)} ({percent}%)";
+                        }
+                        else
+                        {
+                            lbl_VC.Text = FormatBytes(received);
+                        }
+                    }));
+                });
+
+                // Install silently
+                var startInfo = new ProcessStartInfo();
+                startInfo.FileName = tempPath;
+                startInfo.Arguments = "/install /quiet /norestart";
+                startInfo.UseShellExecute = true;
+                startInfo.Verb = "runas";
+
+                Process.Start(startInfo)?.WaitForExit();
+
+                this.Invoke(new Action(() =>
+                {
+                    circleC.Visible = false;
+                    // A failed or cancelled installer leaves the runtime missing.
+                    if (!TGMTwindows.IsVc2022Installed())
+                    {
+                        lbl_VC.Text = "";
+                        MessageBox.Show("Cài đặt Visual C++ 2022 x64 không thành công.", "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                    btn_installC.Enabled = false;
+                    btn_installC.Text = "Installed";
+                    btn_installC.Icon = Properties.Resources.check_mark_32;
+                    if (IsPrerequisiteInstalled())
+                    {
+                        btn_install.Enabled = true;
+                    }
+                    MessageBox.Show("Cài đặt Visual C++ 2022 x64 thành công.", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }));
+            }
+            catch (Exception ex)
             {
                 this.Invoke(new Action(() =>
                 {
-                    btn_installC.Text = "Downloading...";
-                    if (total > 0)
-                    {
-                        lbl_VC.Text = $"{FormatBytes(received)}/{FormatBytes(total)} ({percent}%)";
-                    }
-                    else
-                    {
-                        lbl_VC.Text = FormatBytes(received);
-                    }
+                    circleC.Visible = false;
+                    lbl_VC.Text = "";
+                    MessageBox.Show("Có lỗi xảy ra khi cài đặt Visual C++ 2022 x64: " + ex.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }));
-            });
-
-            // Install silently
-            var startInfo = new ProcessStartInfo();
-            startInfo.FileName = tempPath;
-            startInfo.Arguments = "/install /quiet /norestart";
-            startInfo.UseShellExecute = false;
-            startInfo.Verb = "runas";
-
-            Process.Start(startInfo)?.WaitForExit();
-
-            this.Invoke(new Action(() =>
-            {
-                circleC.Visible = false;
-                btn_installC.Enabled = false;
-                btn_installC.Text = "Installed";
-                btn_installC.Icon = Properties.Resources.check_mark_32;
-                if (IsPrerequisiteInstalled())
-                {
-                    btn_install.Enabled = true;
-                }
-                MessageBox.Show("Cài đặt Visual C++ 2022 x64 thành công.", "Thông báo", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }));
+            }
         }
 
         public void InstallCUDA()
