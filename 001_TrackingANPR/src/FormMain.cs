@@ -273,6 +273,12 @@ namespace TrackingANPR
         private void workerLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             StopProgressbar();
+            // A failed load is shown, and nothing that needs the database is started.
+            if (e.Error != null)
+            {
+                MessageBox.Show("Lỗi khởi tạo: " + e.Error.Message, "Lỗi", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             Task.Run(() => ShowHardwareUsage());
             // Set before StartCamera.
             Program.inited = true;
@@ -303,8 +309,8 @@ namespace TrackingANPR
             }
             else
             {
-                // "hh" is the 12-hour clock, so 14:05:09 shows as (02:05:09).
-                lblMessage.Text = DateTime.Now.ToString("(hh:mm:ss)") + message;
+                // "HH" is the 24-hour clock, so 14:05:09 shows as (14:05:09).
+                lblMessage.Text = DateTime.Now.ToString("(HH:mm:ss)") + message;
             }
 
             // An empty message, or a timeout of zero or less, stays until the next message
@@ -365,15 +371,14 @@ namespace TrackingANPR
             // lists are copied so a change made in place still shows up in the comparison.
             List<string> oldCameras = new List<string>(Program.cameras);
             List<string> oldWays = new List<string>(Program.ways);
-            List<bool> cameraEnableds = new List<bool>() { Program.enableCamera0, Program.enableCamera1, Program.enableCamera2, Program.enableCamera3 };
+            List<bool> cameraEnableds = new List<bool>() { Program.enableCamera0, Program.enableCamera1, Program.enableCamera2, Program.enableCamera3, Program.enableCamera4, Program.enableCamera5, Program.enableCamera6, Program.enableCamera7, Program.enableCamera8 };
             FormOption frm = new FormOption();
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 DisplayTitle();
 
-                List<bool> newCameraEnableds = new List<bool>() { Program.enableCamera0, Program.enableCamera1, Program.enableCamera2, Program.enableCamera3 };
-                // Cameras restart only when the sources, the ways or the compared enable flags
-                // changed.
+                List<bool> newCameraEnableds = new List<bool>() { Program.enableCamera0, Program.enableCamera1, Program.enableCamera2, Program.enableCamera3, Program.enableCamera4, Program.enableCamera5, Program.enableCamera6, Program.enableCamera7, Program.enableCamera8 };
+                // Cameras restart only when the sources, the ways or the enable flags changed.
                 if (oldCameras.SequenceEqual(Program.cameras) == false
                     || oldWays.SequenceEqual(Program.ways) == false
                     || cameraEnableds.SequenceEqual(newCameraEnableds) == false)
@@ -573,13 +578,17 @@ namespace TrackingANPR
             TGMTthread.BeginInvokeSafe(this, new Action(() => {
                 timerResource.Start();
             }));
-            lbl_diskUsage.Text = "DATA: " + TGMTfile.GetDiskUsageInMB(Program.saveDir).ToString("N0") + " MB";
+            // The labels are set on the UI thread as well.
+            string diskUsage = "DATA: " + TGMTfile.GetDiskUsageInMB(Program.saveDir).ToString("N0") + " MB";
+            TGMTthread.BeginInvokeSafe(this, new Action(() => { lbl_diskUsage.Text = diskUsage; }));
 
 
             if(TGMTcuda.GetInstance().InitNvml() == true)
             {
-                lbl_CUDA.Visible = true;
-                lbl_VRAM.Visible = true;
+                TGMTthread.BeginInvokeSafe(this, new Action(() => {
+                    lbl_CUDA.Visible = true;
+                    lbl_VRAM.Visible = true;
+                }));
             }
         }
 
@@ -732,11 +741,16 @@ namespace TrackingANPR
 
                 using (Bitmap bmp = TGMTimage.FastClone(bmpPlate))
                 {
+                    Bitmap bmpSave = bmp;
                     if (bmp.Width < 200)
                     {
-                        TGMTimage.ResizeBitmapByWidth(bmp, 200);
+                        bmpSave = TGMTimage.ResizeBitmapByWidth(bmp, 200);
                     }
-                    bmp.Save(Path.Combine(Program.saveDir, platePath), ImageFormat.Jpeg);
+                    bmpSave.Save(Path.Combine(Program.saveDir, platePath), ImageFormat.Jpeg);
+                    if (bmpSave != bmp)
+                    {
+                        bmpSave.Dispose();
+                    }
                 }
                 // The daily count rises only after both images were written.
                 _count++;
@@ -837,16 +851,16 @@ namespace TrackingANPR
                 }
 
                 //-----------copy bien vao plate
-                Directory.CreateDirectory(Program.saveDir + "plates\\" + plate.alphanumeric);
+                Directory.CreateDirectory(Path.Combine(Program.saveDir, "plates\\" + plate.alphanumeric));
                 string platePathNew = Path.Combine("plates\\" + plate.alphanumeric, Path.GetFileName(platePath));
                 string framePathNew = Path.Combine("plates\\" + plate.alphanumeric, Path.GetFileName(framePath));
-                if (!File.Exists(platePath))
+                if (!File.Exists(Path.Combine(Program.saveDir, platePathNew)))
                 {
                     File.Copy(Path.Combine(Program.saveDir, platePath), Path.Combine(Program.saveDir, platePathNew), true);
                     pl.platePath = platePathNew;
                 }
 
-                if (!File.Exists(framePath))
+                if (!File.Exists(Path.Combine(Program.saveDir, framePathNew)))
                 {
                     File.Copy(Path.Combine(Program.saveDir, framePath), Path.Combine(Program.saveDir, framePathNew), true);
                     pl.framePath = framePathNew;
@@ -891,8 +905,10 @@ namespace TrackingANPR
                 }
                 _wpfResultList.AddItem(ucr);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The read is not lost in silence: its error is shown in the status bar.
+                PrintError(ex.Message);
             }
         }
 
