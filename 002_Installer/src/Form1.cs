@@ -355,7 +355,11 @@ namespace Installer
                 //Remove registry
                 DeleteUninstallShortcutInPrograms();
 
-                //Delete desktop shortcut
+                //Delete desktop shortcut; in a new session the shortcuts are looked for where they are made
+                if (_shortcutDesktopPath == "")
+                    _shortcutDesktopPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), m_shortcutName);
+                if (_shortcutStartMenuPath == "")
+                    _shortcutStartMenuPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Programs), m_shortcutName);
                 if (File.Exists(_shortcutDesktopPath))
                 {
                     File.Delete(_shortcutDesktopPath);
