@@ -207,7 +207,7 @@ namespace TrackingANPR
             if (Program.user == null)
             {
                 FormLogin frm = new FormLogin();
-                var res = frm.ShowDialog();
+                frm.ShowDialog();
                 if (Program.user != null)
                 {
                     menuUser.Text = Program.user.FullName;
@@ -236,11 +236,7 @@ namespace TrackingANPR
         private void workerLoading_DoWork(object sender, DoWorkEventArgs e)
         {
             var worker = sender as BackgroundWorker;
-            var bgWorker = sender as BackgroundWorker;
-            if (bgWorker != null)
-            {
-                bgWorker.ReportProgress(10, "Loading database...");
-            }
+            worker?.ReportProgress(10, "Loading database...");
             TGMTsqlite.GetInstance().LoadDatabase("db.sqlite3", "");
             Util.MigrateDatabase();
             worker?.ReportProgress(30, "Initializing services...");
@@ -870,15 +866,14 @@ namespace TrackingANPR
                 pl.lastAppear = DateTime.Now;
                 pl.Save();
 
-                int count = _count;
                 bool notify = false;
                 if (group != null)
                 {
                     notify = group.notify;
                 }
 
-                lbl_count.Text = "HÔM NAY: " + count.ToString();
-                ucr._count = count;
+                lbl_count.Text = "HÔM NAY: " + _count.ToString();
+                ucr._count = _count;
                 ucr._cameraIdx = camIdx;
                 ucr._text = plate.text;
                 ucr._alphanumeric = plate.alphanumeric;
@@ -1061,10 +1056,10 @@ namespace TrackingANPR
             
             for (int i = 0; i < _existPlates.Count; i++)
             {
-                PlateObj item2 = _existPlates[i];
+                PlateObj item = _existPlates[i];
                 // PartialRatio scores from 0 to 100 and compares the best-matching substring. A
                 // read that drops or adds a character at one end can still score high.
-                double partialscore= (double)FuzzyMatcher.PartialRatio(alphanumeric, item2.plate.alphanumeric, 0);
+                double partialscore= FuzzyMatcher.PartialRatio(alphanumeric, item.plate.alphanumeric, 0);
                 // Above 80 the read counts as a repeat no matter how long ago the entry was last
                 // matched, as long as the housekeeper has not yet removed it.
                 if(partialscore > 80)
@@ -1077,7 +1072,7 @@ namespace TrackingANPR
                 // read through as a new plate.
                 if(partialscore > 60)
                 {
-                    var timespan = DateTime.Now - item2.timeCreate;
+                    var timespan = DateTime.Now - item.timeCreate;
                     if (timespan.TotalSeconds < 10)
                     {
                         _existPlates[i].timeCreate = DateTime.Now;
