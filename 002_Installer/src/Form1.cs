@@ -778,7 +778,7 @@ namespace Installer
                 "reg delete \"HKCU\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + m_dirName + "\" /f",
                 _shortcutDesktopPath==""? "" : ("del \"" + _shortcutDesktopPath + "\" /f >nul 2>&1"),
                 _shortcutStartMenuPath==""? "" : ("del \"" + _shortcutStartMenuPath + "\" /f >nul 2>&1"),
-                ("rmdir /s /q \"" + Path.Combine((m_installDir))),
+                "rmdir /s /q \"" + m_installDir,
                 "echo Done.",
             };
 
