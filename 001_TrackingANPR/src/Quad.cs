@@ -77,7 +77,7 @@ namespace TrackingANPR
 
         // ==============================================================
         // CÔNG THỨC TÍNH DIỆN TÍCH ĐA GIÁC - SHOELACE FORMULA
-        // Phiên bản dùng PointF → tránh mất độ chính xác
+        // Dùng PointF để tránh mất độ chính xác
         // ==============================================================
         private static double PolygonArea(IList<PointF> points)
         {
@@ -93,7 +93,7 @@ namespace TrackingANPR
             return Math.Abs(area) / 2.0;
         }
 
-        // Overload cũ cho Point (giữ lại để tương thích)
+        // Overload cho Point
         private static double PolygonArea(IList<Point> points)
         {
             return PolygonArea(points.Select(p => new PointF(p.X, p.Y)).ToList());
@@ -166,7 +166,6 @@ namespace TrackingANPR
 
         // ==============================================================
         // TÍNH GIAO ĐIỂM GIỮA HAI ĐOẠN THẲNG
-        // Đã thêm safeguard chống chia cho số cực nhỏ
         // ==============================================================
         private static PointF Intersection(PointF p1, PointF p2, PointF a, PointF b)
         {
