@@ -88,7 +88,7 @@ namespace Installer
         {
             _systemDir = TGMTutil.CorrectPath(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData));
             m_installDir = _systemDir + (m_dirName + Path.DirectorySeparatorChar);
-            if (File.Exists(m_installDir + m_program))
+            if (Directory.Exists(m_installDir))
             {
                 btn_uninstall.Enabled = true;
                 btn_install.Text = "Reinstall";
